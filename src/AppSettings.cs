@@ -41,6 +41,15 @@ public class AppSettings
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string ca;
 
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private string waitSelector;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private string detailContainer;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private (string, string) detailAddressPart2;
+
     public string PhoneFormat
     {
         get
@@ -185,6 +194,45 @@ public class AppSettings
         }
     }
 
+    /// <summary>The element that a detail page has once it is loaded.</summary>
+    public string WaitSelector
+    {
+        get
+        {
+            return waitSelector;
+        }
+        set
+        {
+            waitSelector = value;
+        }
+    }
+
+    /// <summary>The element whose text holds the lead's details.</summary>
+    public string DetailContainer
+    {
+        get
+        {
+            return detailContainer;
+        }
+        set
+        {
+            detailContainer = value;
+        }
+    }
+
+    /// <summary>The label before the address's second part (Item1) and the text after it (Item2).</summary>
+    public (string, string) DetailAddressPart2
+    {
+        get
+        {
+            return detailAddressPart2;
+        }
+        set
+        {
+            detailAddressPart2 = value;
+        }
+    }
+
     public AppSettings()
     {
         Username = "";
@@ -199,5 +247,8 @@ public class AppSettings
         IntervalDetailMin = 1;
         IntervalDetailMax = 5;
         FilterUrls = global::Module1.SERT("", 861551703);
+        WaitSelector = ".detail";
+        DetailContainer = ".detail";
+        DetailAddressPart2 = ("City: ", "\n");
     }
 }

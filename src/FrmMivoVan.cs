@@ -7,9 +7,7 @@
   using AngleSharp.Dom;
   using AngleSharp;
   using Microsoft.Web.WebView2.Core;
-  using Microsoft.Web.WebView2.DevToolsProtocolExtension;
   using Newtonsoft.Json;
-  using Serenity.Services;
   using Obsalin.Shared.Service;
   using Mapster;
   using WebView2.DevTools.Dom;
@@ -18,6 +16,106 @@
   {
       public partial class FrmMivoVan : FrmWithCallBack
       {
+          private AppSession Session;
+          private WebView2DevToolsContext Driver;
+          private int waitingSeconds;
+
+          public FrmMivoVan(AppSession session)
+          {
+              InitializeComponent();
+              Session = session;
+              foreach (var lead in Session.Results.ToList())
+                  Result.AddData(lead);
+              Session.SetData(Result.Datas, Session.Logs);
+              foreach (var log in Session.Logs)
+                  LogView.Items.Add(log.ToString());
+          }
+
+          private async void FrmMivoVan_Load(object sender, EventArgs e)
+          {
+              await Browser.WebView.EnsureCoreWebView2Async();
+              Driver = await Browser.WebView.CoreWebView2.CreateDevToolsContextAsync();
+              ApplyFilterUrls();
+              UpdateControlStates();
+          }
+
+          private void BtnProses_Click(object sender, EventArgs e)
+          {
+              if (Session.IsProcessing)
+              {
+                  StopScrape();
+                  return;
+              }
+              Category.Enabled = LimitResults.Enabled = SaveToList.Enabled = BtnAddList.Enabled = BtnRefreshList.Enabled = false;
+              BtnOtherOptions.Enabled = BtnActions.Enabled = BtnExportToExcel.Visible = false;
+              Progres.Value = 0;
+              Progres.Visible = true;
+              Session.IsProcessing = true;
+              BtnProses.Text = Sunny.UI.BaseConfig<ButtonTextConfig>.Current.Stop;
+              timerSaveSetting.Enabled = true;
+              GetDetail();
+          }
+
+          private void BtnOtherOptions_Click(object sender, EventArgs e)
+          {
+              using (var frm = new FrmMivoVanSetting(Session))
+              {
+                  if (frm.ShowDialog(this) == DialogResult.OK)
+                  {
+                      frm.GetCfg(Session.Cfg);
+                      SaveSession(false);
+                  }
+              }
+          }
+
+          private async void GetDetail()
+          {
+              await Scrape();
+          }
+
+          private void StopScrape()
+          {
+              HideWaitingIndicator();
+              ResetToReadyState();
+          }
+
+          private void SaveSession(bool showLog)
+          {
+              SessionService.Save(Session);
+              if (showLog)
+                  AddLog(SessionService.FilePath, "Save", false);
+          }
+
+          private void AddLog(string message, string type, bool save)
+          {
+              var log = new Log { Time = DateTime.Now, Type = type, Message = message };
+              if (save)
+                  Session.Logs.Add(log);
+              LogView.Items.Add(log.ToString());
+              LogView.TopIndex = LogView.Items.Count - 1;
+          }
+
+          private void ShowWaiting(int seconds)
+          {
+              waitingSeconds = seconds;
+              Waiting.Text = string.Format("{0} {1}", waitingSeconds, Sunny.UI.BaseConfig<ButtonTextConfig>.Current.Seconds);
+              Waiting.Visible = true;
+              TimerWaiting.Start();
+          }
+
+          private void TimerWaiting_Tick(object sender, EventArgs e)
+          {
+              waitingSeconds -= 1;
+              Waiting.Text = string.Format("{0} {1}", waitingSeconds, Sunny.UI.BaseConfig<ButtonTextConfig>.Current.Seconds);
+              if (waitingSeconds <= 0)
+                  HideWaitingIndicator();
+          }
+
+          private void timerSaveSetting_Tick(object sender, EventArgs e)
+          {
+              SaveSession(false);
+          }
+
           private void UpdateControlStates()
           {
               BtnContinue.Visible = false;

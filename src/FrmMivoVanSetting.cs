@@ -102,6 +102,20 @@ namespace Obsalin
             this.FilterUrls.Text = cfg.FilterUrls;
         }
 
+        /// <summary>Writes the fields that no handler writes live into <paramref name="cfg"/>, the password encrypted.</summary>
+        public void GetCfg(AppSettings cfg)
+        {
+            cfg.Username = this.Username.Text;
+            cfg.Password = string.IsNullOrEmpty(this.Password.Text) ? "" : this.Password.Text.EncryptRSA(Sert.RSA);
+            cfg.IntervalListMin = int.Parse(this.IntervalListMin.Text);
+            cfg.IntervalListMax = int.Parse(this.IntervalListMax.Text);
+            cfg.IntervalNextPageMin = int.Parse(this.IntervalNextPageMin.Text);
+            cfg.IntervalNextPageMax = int.Parse(this.IntervalNextPageMax.Text);
+            cfg.IntervalDetailMin = int.Parse(this.IntervalDetailMin.Text);
+            cfg.IntervalDetailMax = int.Parse(this.IntervalDetailMax.Text);
+            cfg.FilterUrls = this.FilterUrls.Text;
+        }
+
         public void TranslateForm()
         {
             var cT = ButtonTextConfig.Current;

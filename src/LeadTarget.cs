@@ -1,0 +1,7 @@
+namespace Obsalin;
+
+public class LeadTarget
+{
+    public string Name { get; set; }
+    public string Url { get; set; }
+}

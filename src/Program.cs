@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms;
+
+namespace Obsalin;
+
+public static class Program
+{
+    [STAThread]
+    public static void Main()
+    {
+        Application.EnableVisualStyles();
+        Application.Run(new FrmMenu());
+    }
+}
