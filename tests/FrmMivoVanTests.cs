@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Obsalin.Shared;
 using Obsalin.Shared.Service;
@@ -89,14 +90,14 @@ public class FrmMivoVanTests
     }
 
     [Fact]
-    public void ABlockedUrlIsAnsweredWithoutLoading()
+    public async Task ABlockedUrlIsAnsweredWithoutLoading()
     {
         using (var server = new PageServer(Pages))
         {
             var (menu, tool) = Open(Session(0));
             var browser = Do(tool, () => Field<Browser>(tool, "Browser"));
-            Assert.False(Do(tool, () => browser.NavigateAndWaitAsync(server.Url + "blocked.html", 10000)).Result);
-            Assert.True(Do(tool, () => browser.NavigateAndWaitAsync(server.Url + "one.html", 10000)).Result);
+            Assert.False(await Do(tool, () => browser.NavigateAndWaitAsync(server.Url + "blocked.html", 10000)));
+            Assert.True(await Do(tool, () => browser.NavigateAndWaitAsync(server.Url + "one.html", 10000)));
             Assert.Equal(new[] { "one.html" }, server.Requests);
             Close(menu);
         }
