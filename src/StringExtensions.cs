@@ -14,7 +14,7 @@ public static class StringExtensions
 
     public static string SplitLast(this string text, string separator, bool removeEmpty)
     {
-        var parts = text.Split(new[] { separator }, removeEmpty ? StringSplitOptions.RemoveEmptyEntries : StringSplitOptions.None);
+        var parts = text.Split(separator, removeEmpty ? StringSplitOptions.RemoveEmptyEntries : StringSplitOptions.None);
         return parts.LastOrDefault() ?? "";
     }
 

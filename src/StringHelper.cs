@@ -30,11 +30,11 @@ public static class StringHelper
         if (prefix != "")
         {
             var code = Regex.Replace(prefix, "[^0-9]", "");
-            if (code != "" && number.StartsWith(code))
+            if (code != "" && number.StartsWith(code, StringComparison.Ordinal))
                 number = number.Substring(code.Length);
             number = prefix + number.TrimStart('0');
         }
-        if (!string.IsNullOrEmpty(filterInitial) && !filterInitial.Split('‟').Any(i => number.StartsWith(prefix + i)))
+        if (!string.IsNullOrEmpty(filterInitial) && !filterInitial.Split('‟').Any(i => number.StartsWith(prefix + i, StringComparison.Ordinal)))
             return "";
         return number;
     }
