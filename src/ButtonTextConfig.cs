@@ -9,6 +9,7 @@ public class ButtonTextConfig : BaseConfig<ButtonTextConfig>
     public string Stop { get; set; } = "Stop";
     public string Status { get; set; } = "Status";
     public string Completed { get; set; } = "Status completed";
+    public string GetList { get; set; } = "Get list";
     public string GetDetail { get; set; } = "Get detail";
     public string GetDetailWebsite { get; set; } = "this.textContent";
     public string DetailDataNotFound { get; set; } = "detail data not found";

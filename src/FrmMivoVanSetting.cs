@@ -128,7 +128,7 @@ namespace Obsalin
             LblOptions.Text = cT.Options;
             IsSaveOnlyHasPhone.Text = cT.IsSaveOnlyHasPhone;
             LblInterval.Text = cT.Interval;
-            LblIntervalList.Text = cT.GetDetail;
+            LblIntervalList.Text = cT.GetList;
             LblIntervalNextPage.Text = cT.NextPage;
             LblIntervalDetail.Text = cT.GetDetail;
             LblSecond1.Text = cT.Seconds;
