@@ -124,6 +124,8 @@
                   Category.Enabled = false;
                   LimitResults.Enabled = false;
                   SaveToList.Enabled = false; ;
+                  BtnAddList.Enabled = false;
+                  BtnRefreshList.Enabled = false;
                   BtnOtherOptions.Enabled = false;
                   BtnActions.Enabled = false;
                   Progres.Visible = true;
@@ -170,7 +172,7 @@
               BtnExportToExcel.Visible = Result.Datas.Count > 0;
               timerSaveSetting.Enabled = false;
               timerSaveToDb.Enabled = false;
-              Session.LastUpdate = DateTime.Now;
+              Session.LastUpdate = DateTime.UtcNow;
               SaveSession(false);
           }
   
