@@ -122,7 +122,7 @@ namespace Obsalin {
                             step = 19;
                             Session.Targets.RemoveAll(t => t.Url == data.Url);
                             Result.AddData(data);
-                            Session.LastUpdate = DateTime.Now;
+                            Session.LastUpdate = DateTime.UtcNow;
                             SaveSession(false);
                             FrmMenu.UpdateAccountCount(Account, Result.Datas.Count.ToString());
                             step = 20;
@@ -147,7 +147,7 @@ namespace Obsalin {
                 StopScrape();
                 timerSaveSetting.Enabled = false;
                 Session.LastProcess = Module1.SERT("⻜⻰⻲⻯⻳\u2EFA⻫\u2EFA", 244526751);
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
                 SaveSession(false);
                 step = 24;
                 var timeout = 10 * 1000;
@@ -157,12 +157,15 @@ namespace Obsalin {
                     loop += 1;
                 }
                 step = 25;
-                Browser.WebView.CoreWebView2.Navigate(request);
+                if (!string.IsNullOrEmpty(request)) {
+                    Browser.WebView.CoreWebView2.Navigate(request);
+                }
                 var result = BaseConfig<ButtonTextConfig>.Current.Completed.Replace(BaseConfig<ButtonTextConfig>.Current.Status, ToolName);
                 AddLog(result, Module1.SERT("ᒇᒠᒨᒡ", 1434981582), true);
                 ShowSuccessDialog(result, true);
             } catch (Exception ex) {
                 AddLog(string.Format("{0}{1}", step, ex.Message), Module1.SERT("杶杁杁杜杁", 787638067), true);
+                StopScrape();
             }
         }
     }
