@@ -12,7 +12,7 @@ namespace Obsalin.Tests;
 
 public class FrmMivoVanTests
 {
-    // The markers that Scrape reads the details between, copied from FrmMivoVan.2.cs as they stand there.
+    // The markers that Scrape reads the details between, copied from FrmMivoVan.Scrape.cs as they stand there.
     private static string Detail(int n) => $"<div class='detail'>Acme {n}쫞 ఢఏఔఃఅఅఏಕఈ౜ె{n} High Street\u001F City: London䰪 ⡸⡚⡇⡞⡁⡆⡋⡁⡉⠒⠈Greater Londonꇁ ⏝⏻⏲⏫⏲⏿⏬⎤⎾020 7946 000{n}䫣</div>";
 
     private static readonly Dictionary<string, string> Pages = new Dictionary<string, string>
