@@ -35,7 +35,6 @@ namespace Obsalin {
                     await Task.Delay(500);
                     if (Session.IsProcessing == false) { return; }
                     step = 4;
-                    var id = data.ExtId;
                     var node = await WebView2Helper.FindElementSafe(Driver, Session.Cfg.WaitSelector, true);
                     if (node == null) {
                         AddLog(string.Format("{0} {1} {2}", step, data.Url, BaseConfig<ButtonTextConfig>.Current.DetailDataNotFound), Module1.SERT("똻똍똞똂", 1686484588), true);
@@ -114,8 +113,8 @@ namespace Obsalin {
                             data.Phone = data.Phone2;
                             data.Phone2 = null;
                         }
-                        var e = Result.Datas.Where(d => d.ExtId == data.ExtId).FirstOrDefault();
-                        if (e != null) {
+                        var duplicate = Result.Datas.Where(d => d.ExtId == data.ExtId).FirstOrDefault();
+                        if (duplicate != null) {
                             AddLog(string.Format(Module1.SERT("ටඅඔඤඅඔඁඉඌවඓඔඅඐවඛැඝවේවඛෑඝව\u0DCDවඛිඝ", 459607520), step, data.Url, BaseConfig<ButtonTextConfig>.Current.DuplicateData), Module1.SERT("\uF7C1\uF7E6\uF7EE\uF7E7", 141031304), true);
                             Session.Targets.RemoveAll(t => t.Url == data.Url);
                         } else {
@@ -127,8 +126,7 @@ namespace Obsalin {
                             FrmMenu.UpdateAccountCount(Account, Result.Datas.Count.ToString());
                             step = 20;
                             Invoke(new Action(() => {
-                                Sunny.UI.UIProcessBar obj = Progres;
-                                obj.Value += 1;
+                                Progres.Value += 1;
                             }));
                             step = 21;
                             if (Session.IsDebug) {
@@ -138,10 +136,10 @@ namespace Obsalin {
                         }
                     }
                     step = 22;
-                    var cor = new RandomGenerator();
-                    var tim = cor.RandomNumber(Session.Cfg.IntervalDetailMin, Session.Cfg.IntervalDetailMax);
-                    ShowWaiting(tim);
-                    await Task.Delay(tim * 1000);
+                    var random = new RandomGenerator();
+                    var seconds = random.RandomNumber(Session.Cfg.IntervalDetailMin, Session.Cfg.IntervalDetailMax);
+                    ShowWaiting(seconds);
+                    await Task.Delay(seconds * 1000);
                 }
                 step = 23;
                 StopScrape();

@@ -123,7 +123,7 @@
               {
                   Category.Enabled = false;
                   LimitResults.Enabled = false;
-                  SaveToList.Enabled = false; ;
+                  SaveToList.Enabled = false;
                   BtnAddList.Enabled = false;
                   BtnRefreshList.Enabled = false;
                   BtnOtherOptions.Enabled = false;
