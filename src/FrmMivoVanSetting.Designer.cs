@@ -79,7 +79,7 @@ namespace Obsalin
             this.FilterPhoneInitial.TextChanged += new System.EventHandler(this.FilterPhoneInitial_TextChanged);
             this.IsSaveOnlyHasPhone.CheckedChanged += new System.EventHandler(this.IsSaveOnlyHasPhone_CheckedChanged);
             this.BtnReset.Click += new System.EventHandler(this.BtnReset_Click);
-            this.Load += new System.EventHandler(this.FrmZooplaCoUkSetting_Load);
+            this.Load += new System.EventHandler(this.FrmMivoVanSetting_Load);
             this.ClientSize = new Size(480, 520);
         }
     }

@@ -61,7 +61,7 @@ namespace Obsalin
             if (SdhInit) this.SetFilterPhoneInitial();
         }
 
-        private void FrmZooplaCoUkSetting_Load(object sender, System.EventArgs e)
+        private void FrmMivoVanSetting_Load(object sender, System.EventArgs e)
         {
             this.SetCfg(this.Session.Cfg);
             SdhInit = true;
