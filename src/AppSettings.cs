@@ -6,40 +6,40 @@ namespace Obsalin;
 public class AppSettings
 {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string bo;
+    private string phoneFormat;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string bp;
+    private string filterPhoneInitial;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string bq;
+    private string username;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string br;
+    private string password;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private bool bs;
+    private bool isSaveOnlyHasPhone;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int bt;
+    private int intervalListMin;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int bu;
+    private int intervalListMax;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int bv;
+    private int intervalNextPageMin;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int bw;
+    private int intervalNextPageMax;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int bx;
+    private int intervalDetailMin;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int bz;
+    private int intervalDetailMax;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string ca;
+    private string filterUrls;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string waitSelector;
@@ -54,11 +54,11 @@ public class AppSettings
     {
         get
         {
-            return bo;
+            return phoneFormat;
         }
         set
         {
-            bo = value;
+            phoneFormat = value;
         }
     }
 
@@ -66,11 +66,11 @@ public class AppSettings
     {
         get
         {
-            return bp;
+            return filterPhoneInitial;
         }
         set
         {
-            bp = value;
+            filterPhoneInitial = value;
         }
     }
 
@@ -78,11 +78,11 @@ public class AppSettings
     {
         get
         {
-            return bq;
+            return username;
         }
         set
         {
-            bq = value;
+            username = value;
         }
     }
 
@@ -90,11 +90,11 @@ public class AppSettings
     {
         get
         {
-            return br;
+            return password;
         }
         set
         {
-            br = value;
+            password = value;
         }
     }
 
@@ -102,11 +102,11 @@ public class AppSettings
     {
         get
         {
-            return bs;
+            return isSaveOnlyHasPhone;
         }
         set
         {
-            bs = value;
+            isSaveOnlyHasPhone = value;
         }
     }
 
@@ -114,11 +114,11 @@ public class AppSettings
     {
         get
         {
-            return bt;
+            return intervalListMin;
         }
         set
         {
-            bt = value;
+            intervalListMin = value;
         }
     }
 
@@ -126,11 +126,11 @@ public class AppSettings
     {
         get
         {
-            return bu;
+            return intervalListMax;
         }
         set
         {
-            bu = value;
+            intervalListMax = value;
         }
     }
 
@@ -138,11 +138,11 @@ public class AppSettings
     {
         get
         {
-            return bv;
+            return intervalNextPageMin;
         }
         set
         {
-            bv = value;
+            intervalNextPageMin = value;
         }
     }
 
@@ -150,11 +150,11 @@ public class AppSettings
     {
         get
         {
-            return bw;
+            return intervalNextPageMax;
         }
         set
         {
-            bw = value;
+            intervalNextPageMax = value;
         }
     }
 
@@ -162,11 +162,11 @@ public class AppSettings
     {
         get
         {
-            return bx;
+            return intervalDetailMin;
         }
         set
         {
-            bx = value;
+            intervalDetailMin = value;
         }
     }
 
@@ -174,11 +174,11 @@ public class AppSettings
     {
         get
         {
-            return bz;
+            return intervalDetailMax;
         }
         set
         {
-            bz = value;
+            intervalDetailMax = value;
         }
     }
 
@@ -186,11 +186,11 @@ public class AppSettings
     {
         get
         {
-            return ca;
+            return filterUrls;
         }
         set
         {
-            ca = value;
+            filterUrls = value;
         }
     }
 

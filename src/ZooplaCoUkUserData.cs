@@ -5,59 +5,59 @@ namespace Obsalin;
 public class ZooplaCoUkUserData
 {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string cc;
+    private string _about;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private bool cd;
+    private bool _anonymous;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private bool ce;
+    private bool _has_phone;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int cf;
+    private int _id;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private ZooplaCoUkUserImages[] cg;
+    private ZooplaCoUkUserImages[] _images;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private bool ch;
+    private bool _is_banned;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private bool ci;
+    private bool _is_business;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private bool cj;
+    private bool _is_phone_visible;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string ck;
+    private string _lang;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private object cl;
+    private object _locations;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string cm;
+    private string _name;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private bool cn;
+    private bool _name_provided;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string co;
+    private string _phone;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private ZooplaCoUkShowroomAddress cp;
+    private ZooplaCoUkShowroomAddress _showroom_address;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string cq;
+    private string _verification_status;
 
     public string about
     {
         get
         {
-            return cc;
+            return _about;
         }
         set
         {
-            cc = value;
+            _about = value;
         }
     }
 
@@ -65,11 +65,11 @@ public class ZooplaCoUkUserData
     {
         get
         {
-            return cd;
+            return _anonymous;
         }
         set
         {
-            cd = value;
+            _anonymous = value;
         }
     }
 
@@ -77,11 +77,11 @@ public class ZooplaCoUkUserData
     {
         get
         {
-            return ce;
+            return _has_phone;
         }
         set
         {
-            ce = value;
+            _has_phone = value;
         }
     }
 
@@ -89,11 +89,11 @@ public class ZooplaCoUkUserData
     {
         get
         {
-            return cf;
+            return _id;
         }
         set
         {
-            cf = value;
+            _id = value;
         }
     }
 
@@ -101,11 +101,11 @@ public class ZooplaCoUkUserData
     {
         get
         {
-            return cg;
+            return _images;
         }
         set
         {
-            cg = value;
+            _images = value;
         }
     }
 
@@ -113,11 +113,11 @@ public class ZooplaCoUkUserData
     {
         get
         {
-            return ch;
+            return _is_banned;
         }
         set
         {
-            ch = value;
+            _is_banned = value;
         }
     }
 
@@ -125,11 +125,11 @@ public class ZooplaCoUkUserData
     {
         get
         {
-            return ci;
+            return _is_business;
         }
         set
         {
-            ci = value;
+            _is_business = value;
         }
     }
 
@@ -137,11 +137,11 @@ public class ZooplaCoUkUserData
     {
         get
         {
-            return cj;
+            return _is_phone_visible;
         }
         set
         {
-            cj = value;
+            _is_phone_visible = value;
         }
     }
 
@@ -149,11 +149,11 @@ public class ZooplaCoUkUserData
     {
         get
         {
-            return ck;
+            return _lang;
         }
         set
         {
-            ck = value;
+            _lang = value;
         }
     }
 
@@ -161,11 +161,11 @@ public class ZooplaCoUkUserData
     {
         get
         {
-            return cl;
+            return _locations;
         }
         set
         {
-            cl = value;
+            _locations = value;
         }
     }
 
@@ -173,11 +173,11 @@ public class ZooplaCoUkUserData
     {
         get
         {
-            return cm;
+            return _name;
         }
         set
         {
-            cm = value;
+            _name = value;
         }
     }
 
@@ -185,11 +185,11 @@ public class ZooplaCoUkUserData
     {
         get
         {
-            return cn;
+            return _name_provided;
         }
         set
         {
-            cn = value;
+            _name_provided = value;
         }
     }
 
@@ -197,11 +197,11 @@ public class ZooplaCoUkUserData
     {
         get
         {
-            return co;
+            return _phone;
         }
         set
         {
-            co = value;
+            _phone = value;
         }
     }
 
@@ -209,11 +209,11 @@ public class ZooplaCoUkUserData
     {
         get
         {
-            return cp;
+            return _showroom_address;
         }
         set
         {
-            cp = value;
+            _showroom_address = value;
         }
     }
 
@@ -221,11 +221,11 @@ public class ZooplaCoUkUserData
     {
         get
         {
-            return cq;
+            return _verification_status;
         }
         set
         {
-            cq = value;
+            _verification_status = value;
         }
     }
 }
