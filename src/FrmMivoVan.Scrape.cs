@@ -126,7 +126,7 @@ namespace Obsalin {
                             FrmMenu.UpdateAccountCount(Account, Result.Datas.Count.ToString());
                             step = 20;
                             Invoke(new Action(() => {
-                                Progres.Value += 1;
+                                AdvanceProgress();
                             }));
                             step = 21;
                             if (Session.IsDebug) {
